@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class RaceLoader : MonoBehaviour {
 
-	public RaceLoader () {
-
-	}
-
 	void Awake () {
 		var race = Instantiate (Resources.Load ("Misc/Race")) as GameObject;
 		// Resources.Load spawns the race template inactive-or-active as stored; activating ensures

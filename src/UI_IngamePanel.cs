@@ -10,10 +10,6 @@ public class UI_IngamePanel : MonoBehaviour {
 
 	public Image imageNOS;
 
-	public UI_IngamePanel () {
-
-	}
-
 	void Start () {
 	
 	}

@@ -2,10 +2,6 @@
 
 public class UI_PausePanel : MonoBehaviour {
 
-	public UI_PausePanel () {
-
-	}
-
 	void OnEnable () {
 		// Enabling the panel freezes game time; every exit button restores timeScale to 1.
 		Time.timeScale = 0.0f;
