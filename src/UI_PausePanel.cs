@@ -1,4 +1,4 @@
- using UnityEngine;
+using UnityEngine;
 
 public class UI_PausePanel : MonoBehaviour {
 
